@@ -23,7 +23,6 @@ namespace WindowsApplication1
 		[DebuggerNonUserCode()]
 		public Form5()
 		{
-			this.Load += Form5_Load;
 			this.InitializeComponent();
 		}
 
@@ -60,8 +59,10 @@ namespace WindowsApplication1
 			this.Button1.UseVisualStyleBackColor = false;
 			this.ListBox1.Font = new Font("MS UI Gothic", 12f, FontStyle.Bold, GraphicsUnit.Point, 128);
 			this.ListBox1.ItemHeight = 16;
+			this.ListBox1.Items.AddRange(new object[] { 1, 10, 50, 100, 500, 1000 });
 			this.ListBox1.Location = new Point(40, 60);
 			this.ListBox1.Name = "ListBox1";
+			this.ListBox1.SelectedIndex = 1;
 			this.ListBox1.Size = new Size(80, 100);
 			this.ListBox1.TabIndex = 1;
 			this.Label1.BackColor = Color.White;
@@ -136,12 +137,6 @@ namespace WindowsApplication1
 			{
 				this._Label1 = value;
 			}
-		}
-
-		private void Form5_Load(object sender, EventArgs e)
-		{
-			ListBox1.Items.AddRange(new object[] { 1, 10, 50, 100, 500, 1000 });
-			ListBox1.Text = Conversions.ToString(10);
 		}
 
 		private void Button1_Click(object sender, EventArgs e)
