@@ -706,7 +706,8 @@ namespace WindowsApplication1
 			Color defaultColor = default(Color);
 			SolidBrush solidBrush = new SolidBrush(Color.Blue);
 			object box = PictureBox1;
-			Graphics graphics = (Graphics)NewLateBinding.LateGet(box, null, "creategraphics", new object[0], null, null, null);
+			PictureBox1.Image = new Bitmap(PictureBox1.Width, PictureBox1.Height);
+			Graphics graphics = Graphics.FromImage(PictureBox1.Image);
 			Pen pen = new Pen(Color.Black);
 			Font font = new Font("MS UI Gothic", 12f);
 			Label11.BackColor = Color.Black;
@@ -799,11 +800,7 @@ namespace WindowsApplication1
 					int top = checked((int)Math.Round(Module1.Boxh - (Module1.yo + prob[index] * Module1.UnitY)));
 					Module1.StickBox(graphics, left, bottom, right, top, stickColor);
 				}
-				if (lost > 0.0 | won > 0.0)
-				{
-					Label9.Text = "私の勝率＝" + Conversions.ToString(Math.Round(won / (won + lost), 3));
-					Label10.Text = "敵の勝率＝" + Conversions.ToString(Math.Round(lost / (won + lost), 3));
-				}
+				PictureBox1.Refresh();
 				Module1.frm5.BringToFront();
 				Module1.frm5.ShowDialog();
 				int steps = Module1.Ahead;
@@ -824,6 +821,11 @@ namespace WindowsApplication1
 					}
 					lost += next[0];
 					won += next[total];
+				}
+				if (lost > 0.0 | won > 0.0)
+				{
+					Label9.Text = "私の勝率＝" + Conversions.ToString(Math.Round(won / (won + lost), 3));
+					Label10.Text = "敵の勝率＝" + Conversions.ToString(Math.Round(lost / (won + lost), 3));
 				}
 				remaining = 0.0;
 				for (int index = 1; index <= total - 1; index++)
