@@ -769,6 +769,7 @@ namespace WindowsApplication1
 				}
 
 				graphics.Clear(clearColor);
+				pen.Dispose();
 				pen = new Pen(Color.Black);
 				PointF linestarts = checked(new Point((int)Math.Round(Module1.xo), (int)Math.Round(Module1.Boxh - Module1.yo)));
 				PointF lineends = checked(new Point((int)Math.Round(Module1.xo + Module1.Xl), (int)Math.Round(Module1.Boxh - Module1.yo)));
@@ -777,6 +778,7 @@ namespace WindowsApplication1
 				int y = checked((int)Math.Round(Module1.Boxh - Module1.yo + 10.0));
 				text = "存在位置";
 				graphics.DrawString(text, font, solidBrush, x, y);
+				pen.Dispose();
 				pen = new Pen(Color.Red);
 				linestarts = checked(new Point((int)Math.Round(Module1.xo + startX), (int)Math.Round(Module1.Boxh - Module1.yo)));
 				lineends = checked(new Point((int)Math.Round(Module1.xo + startX), (int)Math.Round(Module1.Boxh - (Module1.yo + Module1.Yl))));
