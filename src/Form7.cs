@@ -6,7 +6,6 @@ namespace WindowsApplication1
 	using System.Drawing;
 	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
-	using Microsoft.VisualBasic;
 	using Microsoft.VisualBasic.CompilerServices;
 
 	[DesignerGenerated]
@@ -703,9 +702,7 @@ namespace WindowsApplication1
 			double[] dist = new double[101];
 			double[] next = new double[101];
 			double[] prob = new double[101];
-			Color defaultColor = default(Color);
 			SolidBrush solidBrush = new SolidBrush(Color.Blue);
-			object box = PictureBox1;
 			PictureBox1.Image = new Bitmap(PictureBox1.Width, PictureBox1.Height);
 			Graphics graphics = Graphics.FromImage(PictureBox1.Image);
 			Pen pen = new Pen(Color.Black);
@@ -723,20 +720,9 @@ namespace WindowsApplication1
 				"\u3000平衡するまで持ち点配分を調整  \n" +
 				"  して再試行";
 			Label11.Text = text;
-			object value = NewLateBinding.LateGet(box, null, "backcolor", new object[0], null, null, null);
-			Color clearColor;
-			if (value == null)
-			{
-				clearColor = defaultColor;
-			}
-			else
-			{
-				clearColor = (Color)value;
-			}
-
-			graphics.Clear(clearColor);
-			Module1.Boxw = Conversions.ToDouble(NewLateBinding.LateGet(box, null, "Width", new object[0], null, null, null));
-			Module1.Boxh = Conversions.ToDouble(NewLateBinding.LateGet(box, null, "Height", new object[0], null, null, null));
+			graphics.Clear(PictureBox1.BackColor);
+			Module1.Boxw = PictureBox1.Width;
+			Module1.Boxh = PictureBox1.Height;
 			double winRate = Conversions.ToDouble(ListBox1.Text);
 			double loseRate = 1.0 - winRate;
 			int total = Conversions.ToInteger(ListBox2.Text);
@@ -758,17 +744,7 @@ namespace WindowsApplication1
 			double won = 0.0;
 			do
 			{
-				value = NewLateBinding.LateGet(box, null, "backcolor", new object[0], null, null, null);
-				if (value == null)
-				{
-					clearColor = defaultColor;
-				}
-				else
-				{
-					clearColor = (Color)value;
-				}
-
-				graphics.Clear(clearColor);
+				graphics.Clear(PictureBox1.BackColor);
 				pen.Dispose();
 				pen = new Pen(Color.Black);
 				PointF linestarts = checked(new Point((int)Math.Round(Module1.xo), (int)Math.Round(Module1.Boxh - Module1.yo)));
