@@ -627,18 +627,15 @@ namespace WindowsApplication1
 				ListBox1.Items.Add(Math.Round(rate, 2));
 				rate += 0.1;
 			}
-			while (!(rate > 0.4));
+			while (rate <= 0.4);
 			ListBox1.Items.Add(0.45);
 			rate = 0.46;
-			while (true)
+			do
 			{
 				ListBox1.Items.Add(Math.Round(rate, 2));
 				rate += 0.01;
-				if (!(rate <= 0.55))
-				{
-					break;
-				}
 			}
+			while (rate <= 0.55);
 			ListBox1.Text = Conversions.ToString(0.49);
 			prbP = 0.49;
 			prbQ = 1.0 - prbP;
@@ -648,17 +645,17 @@ namespace WindowsApplication1
 				ListBox2.Items.Add(points);
 				points = checked(points + 1);
 			}
-			while (!(points > 10));
+			while (points <= 10);
 			points = 15;
 			do
 			{
 				ListBox2.Items.Add(points);
 				points = checked(points + 5);
 			}
-			while (!(points > 50));
+			while (points <= 50);
 			ListBox2.Text = Conversions.ToString(40);
 			nHold = 40;
-			HScrollBar1.Maximum = 40;
+			HScrollBar1.Maximum = nHold;
 			HScrollBar1.Minimum = 1;
 		}
 
@@ -666,29 +663,23 @@ namespace WindowsApplication1
 		{
 			prbP = Conversions.ToDouble(ListBox1.Text);
 			prbQ = 1.0 - prbP;
-			string text = "私の勝率＝" + Conversions.ToString(prbP);
-			Label3.Text = text;
-			text = "敵の勝率＝" + Conversions.ToString(prbQ);
-			Label4.Text = text;
+			Label3.Text = "私の勝率＝" + Conversions.ToString(prbP);
+			Label4.Text = "敵の勝率＝" + Conversions.ToString(prbQ);
 		}
 
 		private void HScrollBar1_Scroll(object sender, ScrollEventArgs e)
 		{
-			string text = "私の持ち点＝" + Conversions.ToString(HScrollBar1.Value);
-			Label7.Text = text;
-			text = "敵の持ち点＝" + Conversions.ToString(checked(HScrollBar1.Maximum - HScrollBar1.Value));
-			Label8.Text = text;
+			Label7.Text = "私の持ち点＝" + Conversions.ToString(HScrollBar1.Value);
+			Label8.Text = "敵の持ち点＝" + Conversions.ToString(checked(HScrollBar1.Maximum - HScrollBar1.Value));
 		}
 
 		private void ListBox2_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			nHold = Conversions.ToInteger(ListBox2.Text);
 			HScrollBar1.Maximum = nHold;
-			HScrollBar1.Value = checked((int)Math.Round((double)(HScrollBar1.Maximum + HScrollBar1.Minimum) / 2.0));
-			string text = "私の持ち点＝" + Conversions.ToString(HScrollBar1.Value);
-			Label7.Text = text;
-			text = "敵の持ち点＝" + Conversions.ToString(checked(HScrollBar1.Maximum - HScrollBar1.Value));
-			Label8.Text = text;
+			HScrollBar1.Value = checked((int)Math.Round((HScrollBar1.Maximum + HScrollBar1.Minimum) / 2.0));
+			Label7.Text = "私の持ち点＝" + Conversions.ToString(HScrollBar1.Value);
+			Label8.Text = "敵の持ち点＝" + Conversions.ToString(checked(HScrollBar1.Maximum - HScrollBar1.Value));
 		}
 
 		private void Button2_Click(object sender, EventArgs e)
@@ -709,7 +700,7 @@ namespace WindowsApplication1
 			Font font = new Font("MS UI Gothic", 12f);
 			Label11.BackColor = Color.Black;
 			Label11.ForeColor = Color.Yellow;
-			string text = "  \n" +
+			Label11.Text = "  \n" +
 				"\u3000指示画面で展開回数を指定 \n" +
 				" \u3000\u3000展開結果が表示される\n" +
 				"  \n" +
@@ -719,7 +710,6 @@ namespace WindowsApplication1
 				"\u3000勝率が表示されるので \n" +
 				"\u3000平衡するまで持ち点配分を調整  \n" +
 				"  して再試行";
-			Label11.Text = text;
 			graphics.Clear(PictureBox1.BackColor);
 			Module1.Boxw = PictureBox1.Width;
 			Module1.Boxh = PictureBox1.Height;
@@ -731,7 +721,7 @@ namespace WindowsApplication1
 			Module1.yo = Module1.Boxh * 0.2;
 			Module1.Xl = Module1.Boxw * 0.6;
 			Module1.Yl = Module1.Boxh * 0.6;
-			double startX = (double)mine / (double)total * Module1.Xl;
+			double startX = (double)mine / total * Module1.Xl;
 			for (int index = 0; index <= 100; index++)
 			{
 				dist[index] = 0.0;
@@ -752,8 +742,7 @@ namespace WindowsApplication1
 				graphics.DrawLine(pen, linestarts, lineends);
 				int x = checked((int)Math.Round(Module1.xo + Module1.Xl - Module1.Xl * 0.8));
 				int y = checked((int)Math.Round(Module1.Boxh - Module1.yo + 10.0));
-				text = "存在位置";
-				graphics.DrawString(text, font, solidBrush, x, y);
+				graphics.DrawString("存在位置", font, solidBrush, x, y);
 				pen.Dispose();
 				pen = new Pen(Color.Red);
 				linestarts = checked(new Point((int)Math.Round(Module1.xo + startX), (int)Math.Round(Module1.Boxh - Module1.yo)));
@@ -761,22 +750,20 @@ namespace WindowsApplication1
 				graphics.DrawLine(pen, linestarts, lineends);
 				x = checked((int)Math.Round(Module1.xo + startX));
 				y = checked((int)Math.Round(Module1.Boxh - (Module1.yo + Module1.Yl) - 15.0));
-				text = "存在確率";
-				graphics.DrawString(text, font, solidBrush, x, y);
+				graphics.DrawString("存在確率", font, solidBrush, x, y);
 				Module1.UnitY = Module1.Yl;
-				Module1.UnitX = Module1.Xl / (double)total;
+				Module1.UnitX = Module1.Xl / total;
 				for (int index = 1; index <= total; index++)
 				{
 					prob[index] = dist[index] / initial;
 				}
-				Color stickColor = Color.Black;
 				for (int index = 1; index <= total; index++)
 				{
-					int left = checked((int)Math.Round(Module1.xo + (double)index * Module1.UnitX - Module1.UnitX * 0.3));
+					int left = checked((int)Math.Round(Module1.xo + index * Module1.UnitX - Module1.UnitX * 0.3));
 					int bottom = checked((int)Math.Round(Module1.Boxh - Module1.yo));
-					int right = checked((int)Math.Round(Module1.xo + (double)index * Module1.UnitX + Module1.UnitX * 0.3));
+					int right = checked((int)Math.Round(Module1.xo + index * Module1.UnitX + Module1.UnitX * 0.3));
 					int top = checked((int)Math.Round(Module1.Boxh - (Module1.yo + prob[index] * Module1.UnitY)));
-					Module1.StickBox(graphics, left, bottom, right, top, stickColor);
+					Module1.StickBox(graphics, left, bottom, right, top, Color.Black);
 				}
 				PictureBox1.Refresh();
 				Module1.frm5.BringToFront();
@@ -800,7 +787,7 @@ namespace WindowsApplication1
 					lost += next[0];
 					won += next[total];
 				}
-				if (lost > 0.0 | won > 0.0)
+				if (lost > 0.0 || won > 0.0)
 				{
 					Label9.Text = "私の勝率＝" + Conversions.ToString(Math.Round(won / (won + lost), 3));
 					Label10.Text = "敵の勝率＝" + Conversions.ToString(Math.Round(lost / (won + lost), 3));
