@@ -85,15 +85,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Button1_Click);
+				EventHandler handler = new EventHandler(this.Button1_Click);
 				if (this._Button1 != null)
 				{
-					this._Button1.Click -= value2;
+					this._Button1.Click -= handler;
 				}
 				this._Button1 = value;
 				if (this._Button1 != null)
 				{
-					this._Button1.Click += value2;
+					this._Button1.Click += handler;
 				}
 			}
 		}

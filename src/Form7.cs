@@ -334,15 +334,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Button2_Click);
+				EventHandler handler = new EventHandler(this.Button2_Click);
 				if (this._Button2 != null)
 				{
-					this._Button2.Click -= value2;
+					this._Button2.Click -= handler;
 				}
 				this._Button2 = value;
 				if (this._Button2 != null)
 				{
-					this._Button2.Click += value2;
+					this._Button2.Click += handler;
 				}
 			}
 		}
@@ -358,15 +358,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Button1_Click);
+				EventHandler handler = new EventHandler(this.Button1_Click);
 				if (this._Button1 != null)
 				{
-					this._Button1.Click -= value2;
+					this._Button1.Click -= handler;
 				}
 				this._Button1 = value;
 				if (this._Button1 != null)
 				{
-					this._Button1.Click += value2;
+					this._Button1.Click += handler;
 				}
 			}
 		}
@@ -427,15 +427,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				ScrollEventHandler value2 = new ScrollEventHandler(this.HScrollBar1_Scroll);
+				ScrollEventHandler handler = new ScrollEventHandler(this.HScrollBar1_Scroll);
 				if (this._HScrollBar1 != null)
 				{
-					this._HScrollBar1.Scroll -= value2;
+					this._HScrollBar1.Scroll -= handler;
 				}
 				this._HScrollBar1 = value;
 				if (this._HScrollBar1 != null)
 				{
-					this._HScrollBar1.Scroll += value2;
+					this._HScrollBar1.Scroll += handler;
 				}
 			}
 		}
@@ -466,15 +466,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.ListBox2_SelectedIndexChanged);
+				EventHandler handler = new EventHandler(this.ListBox2_SelectedIndexChanged);
 				if (this._ListBox2 != null)
 				{
-					this._ListBox2.SelectedIndexChanged -= value2;
+					this._ListBox2.SelectedIndexChanged -= handler;
 				}
 				this._ListBox2 = value;
 				if (this._ListBox2 != null)
 				{
-					this._ListBox2.SelectedIndexChanged += value2;
+					this._ListBox2.SelectedIndexChanged += handler;
 				}
 			}
 		}
@@ -535,15 +535,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.ListBox1_SelectedIndexChanged);
+				EventHandler handler = new EventHandler(this.ListBox1_SelectedIndexChanged);
 				if (this._ListBox1 != null)
 				{
-					this._ListBox1.SelectedIndexChanged -= value2;
+					this._ListBox1.SelectedIndexChanged -= handler;
 				}
 				this._ListBox1 = value;
 				if (this._ListBox1 != null)
 				{
-					this._ListBox1.SelectedIndexChanged += value2;
+					this._ListBox1.SelectedIndexChanged += handler;
 				}
 			}
 		}
@@ -737,17 +737,17 @@ namespace WindowsApplication1
 				graphics.Clear(PictureBox1.BackColor);
 				pen.Dispose();
 				pen = new Pen(Color.Black);
-				PointF linestarts = checked(new Point((int)Math.Round(Module1.xo), (int)Math.Round(Module1.Boxh - Module1.yo)));
-				PointF lineends = checked(new Point((int)Math.Round(Module1.xo + Module1.Xl), (int)Math.Round(Module1.Boxh - Module1.yo)));
-				graphics.DrawLine(pen, linestarts, lineends);
+				PointF lineStart = checked(new Point((int)Math.Round(Module1.xo), (int)Math.Round(Module1.Boxh - Module1.yo)));
+				PointF lineEnd = checked(new Point((int)Math.Round(Module1.xo + Module1.Xl), (int)Math.Round(Module1.Boxh - Module1.yo)));
+				graphics.DrawLine(pen, lineStart, lineEnd);
 				int x = checked((int)Math.Round(Module1.xo + Module1.Xl - Module1.Xl * 0.8));
 				int y = checked((int)Math.Round(Module1.Boxh - Module1.yo + 10.0));
 				graphics.DrawString("存在位置", font, solidBrush, x, y);
 				pen.Dispose();
 				pen = new Pen(Color.Red);
-				linestarts = checked(new Point((int)Math.Round(Module1.xo + startX), (int)Math.Round(Module1.Boxh - Module1.yo)));
-				lineends = checked(new Point((int)Math.Round(Module1.xo + startX), (int)Math.Round(Module1.Boxh - (Module1.yo + Module1.Yl))));
-				graphics.DrawLine(pen, linestarts, lineends);
+				lineStart = checked(new Point((int)Math.Round(Module1.xo + startX), (int)Math.Round(Module1.Boxh - Module1.yo)));
+				lineEnd = checked(new Point((int)Math.Round(Module1.xo + startX), (int)Math.Round(Module1.Boxh - (Module1.yo + Module1.Yl))));
+				graphics.DrawLine(pen, lineStart, lineEnd);
 				x = checked((int)Math.Round(Module1.xo + startX));
 				y = checked((int)Math.Round(Module1.Boxh - (Module1.yo + Module1.Yl) - 15.0));
 				graphics.DrawString("存在確率", font, solidBrush, x, y);
